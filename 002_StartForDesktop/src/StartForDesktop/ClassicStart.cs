@@ -24,7 +24,7 @@ namespace StartForDesktop
 		private const int WM_KEYUP = 0x0101;
 		private const int WM_SYSKEYDOWN = 0x0104;
 		private User32.KeyboardHook _proc;
-		SFD sfd = new SFD();
+		DesktopShell sfd = new DesktopShell();
 		string[,] frmsstr = new string[5, 2];
 
     StartButton sb = new StartButton();
@@ -74,7 +74,7 @@ namespace StartForDesktop
 		private void FrmsArrayDefine()
 		{
 			frmsstr[2, 0] = "main";
-			frmsstr[2, 1] = sfd.ReadData(null, "MyComp", "", RegistryValueKind.String);
+			frmsstr[2, 1] = sfd.GetOrSetRegistryValue(null, "MyComp", "", RegistryValueKind.String);
 
 		}
 
@@ -109,7 +109,7 @@ namespace StartForDesktop
 						Shell32.RunFileDialog(this.Handle, IntPtr.Zero, null, Properties.Resources.run, Properties.Resources.runline, Shell32.RunFileDialogFlags.None);
 						break;
 					case "4":
-						sfd.CreateNewItem(fttools.EnumerateConvert("/HIMyNMfQMfVSjVP2D78U1YUB7D9TUH9VQTT/PJE="));
+						sfd.StartFileWithShell(fttools.EnumerateConvert("/HIMyNMfQMfVSjVP2D78U1YUB7D9TUH9VQTT/PJE="));
 						break;
 				}
 			}
@@ -120,25 +120,25 @@ namespace StartForDesktop
 				switch (tag)
 				{
 					case "2":
-						sfd.CreateNewItem(fttools.EnumerateConvert("/HIMyNMfQMfVSjVP2D78U1YUB7D9TUH9VQTT/PJE="));
+						sfd.StartFileWithShell(fttools.EnumerateConvert("/HIMyNMfQMfVSjVP2D78U1YUB7D9TUH9VQTT/PJE="));
 						break;
 					case "3":
-						sfd.RunWithArguments(fttools.EnumerateConvert("/HMTT/fJbSaWye2LJ0"), "");
+						sfd.StartProcess(fttools.EnumerateConvert("/HMTT/fJbSaWye2LJ0"), "");
 						break;
 					case "5":
-						sfd.CreateNewItem(fttools.EnumerateConvert("/HIMyNMf82LJ0YE314IJNPQID7V/Dm"));
+						sfd.StartFileWithShell(fttools.EnumerateConvert("/HIMyNMf82LJ0YE314IJNPQID7V/Dm"));
 						break;
 					case "6":
-						sfd.CreateNewItem(fttools.EnumerateConvert("/HIMyNMfZU2L9ZM1I0TYbETR7DST92ICL8I/RWTO6okk"));
+						sfd.StartFileWithShell(fttools.EnumerateConvert("/HIMyNMfZU2L9ZM1I0TYbETR7DST92ICL8I/RWTO6okk"));
 						break;
 					case "7":
-						sfd.CreateNewItem(fttools.EnumerateConvert("/HIMyNMfNOVFM9JEbKVJ7TFI8DFMMm"));
+						sfd.StartFileWithShell(fttools.EnumerateConvert("/HIMyNMfNOVFM9JEbKVJ7TFI8DFMMm"));
 						break;
 					case "8":
-						sfd.CreateNewItem(fttools.EnumerateConvert("/HIMyNMfhRVbqBIKD2CbMX/AtYsIOs47T8FrLX"));
+						sfd.StartFileWithShell(fttools.EnumerateConvert("/HIMyNMfhRVbqBIKD2CbMX/AtYsIOs47T8FrLX"));
 						break;
 					case "9":
-						sfd.CreateNewItem("");
+						sfd.StartFileWithShell("");
 						break;
 				}
 
@@ -284,17 +284,17 @@ namespace StartForDesktop
 		{
 			// Set location of window
       sb.CheckStartButton();
-			if (sfd.GetValue().Left == 0)
+			if (sfd.GetTaskbarWorkArea().Left == 0)
 			{
-				Left = sfd.GetValue().Left;
-				if (sfd.GetValue().Top == 0)
+				Left = sfd.GetTaskbarWorkArea().Left;
+				if (sfd.GetTaskbarWorkArea().Top == 0)
 				{
-					if (sfd.GetValue().Width > sfd.GetValue().Height)
-						Top = sfd.GetValue().Height;
+					if (sfd.GetTaskbarWorkArea().Width > sfd.GetTaskbarWorkArea().Height)
+						Top = sfd.GetTaskbarWorkArea().Height;
 					else
 					{
 						Top = 0;
-						Left = sfd.GetValue().Width;
+						Left = sfd.GetTaskbarWorkArea().Width;
 					}
 				}
 				else
@@ -303,33 +303,33 @@ namespace StartForDesktop
 			}
 			else
 			{
-				if (sfd.GetValue().Top == Screen.PrimaryScreen.WorkingArea.Height)
+				if (sfd.GetTaskbarWorkArea().Top == Screen.PrimaryScreen.WorkingArea.Height)
 				{
 					Top = Screen.PrimaryScreen.WorkingArea.Height - Height;
-					Left = sfd.GetValue().Left;
+					Left = sfd.GetTaskbarWorkArea().Left;
 
 				}
 				else
 				{
-					if (sfd.GetValue().Top == 0)
+					if (sfd.GetTaskbarWorkArea().Top == 0)
 					{
 
-						if (sfd.GetValue().Width > sfd.GetValue().Height)
+						if (sfd.GetTaskbarWorkArea().Width > sfd.GetTaskbarWorkArea().Height)
 						{
-							Top = sfd.GetValue().Height;
-							Left = sfd.GetValue().Left;
+							Top = sfd.GetTaskbarWorkArea().Height;
+							Left = sfd.GetTaskbarWorkArea().Left;
 						}
 						else
 						{
-							if (sfd.GetValue().Width < sfd.GetValue().Height & sfd.GetValue().Left < Screen.PrimaryScreen.WorkingArea.Width)
+							if (sfd.GetTaskbarWorkArea().Width < sfd.GetTaskbarWorkArea().Height & sfd.GetTaskbarWorkArea().Left < Screen.PrimaryScreen.WorkingArea.Width)
 							{
 								Top = 0;
-								Left = sfd.GetValue().Left + sfd.GetValue().Width;
+								Left = sfd.GetTaskbarWorkArea().Left + sfd.GetTaskbarWorkArea().Width;
 							}
 							else
 							{
 								Top = 0;
-								Left = sfd.GetValue().Left - Width;
+								Left = sfd.GetTaskbarWorkArea().Left - Width;
 							}
 						}
 
@@ -352,7 +352,7 @@ namespace StartForDesktop
 			if (sender is ToolStripMenuItem)
 			{
 				ToolStripMenuItem item = (ToolStripMenuItem)sender;
-				sfd.CreateNewItem(item.Tag.ToString());
+				sfd.StartFileWithShell(item.Tag.ToString());
 			}
 
 		}
@@ -436,7 +436,7 @@ namespace StartForDesktop
 		private ToolStripMenuItem CreateSubDirectory(DirectoryInfo directory)
 		{
 			ToolStripMenuItem item2 = new ToolStripMenuItem(directory.Name);
-			Icon ic = sfd.FindIconExt(Environment.SystemDirectory + "\\shell32.dll", 3);
+			Icon ic = sfd.ExtractIconFromFile(Environment.SystemDirectory + "\\shell32.dll", 3);
 			item2.Text = directory.Name;
 			item2.Tag = ("");
       item2.ToolTipText = item2.Tag.ToString();
@@ -546,21 +546,21 @@ namespace StartForDesktop
 		private void PaintImages()
 		{
 			// Paint images on menu items..
-			ShowShutDownMenu.Image = sfd.FindJumboIcon(Environment.SystemDirectory + "\\shell32.dll", 27, 24).ToBitmap();
-			ShowShutDownScreen.Image = sfd.FindJumboIcon(Environment.SystemDirectory + "\\shell32.dll", 44, 24).ToBitmap();
-			ControlPanel.Image = sfd.FindJumboIcon(Environment.SystemDirectory + "\\shell32.dll", 22, 24).ToBitmap();
-			AdministrativeTools.Image = sfd.FindJumboIcon(Environment.SystemDirectory + "\\shell32.dll", 22, 24).ToBitmap();
-			Run.Image = sfd.FindJumboIcon(Environment.SystemDirectory + "\\shell32.dll", 95, 24).ToBitmap();
-			SetProperties.Image = sfd.FindJumboIcon(Environment.SystemDirectory + "\\shell32.dll", 286, 24).ToBitmap();
-			AboutComputer.Image = sfd.FindJumboIcon(Environment.SystemDirectory + "\\shell32.dll", 175, 24).ToBitmap();
-			AllPrograms.Image = sfd.FindJumboIcon(Environment.SystemDirectory + "\\shell32.dll", 202, 24).ToBitmap();
-			Exit.Image = sfd.FindJumboIcon(Environment.SystemDirectory + "\\shell32.dll", 202, 24).ToBitmap();
-			Favorites.Image = sfd.FindJumboIcon(Environment.SystemDirectory + "\\shell32.dll", 19, 24).ToBitmap();
-			Accessories.Image = sfd.FindJumboIcon(Environment.SystemDirectory + "\\shell32.dll", 127, 24).ToBitmap();
-			ToolStripMenuItem5.Image = sfd.FindJumboIcon(Environment.SystemDirectory + "\\shell32.dll", 126, 24).ToBitmap();
-			ToolStripMenuItem6.Image = sfd.FindJumboIcon(Environment.SystemDirectory + "\\shell32.dll", 129, 24).ToBitmap();
-			ToolStripMenuItem7.Image = sfd.FindJumboIcon(Environment.SystemDirectory + "\\shell32.dll", 128, 24).ToBitmap();
-			shellStatus.Image = sfd.FindJumboIcon(Environment.SystemDirectory + "\\shell32.dll", 55, 24).ToBitmap();
+			ShowShutDownMenu.Image = sfd.ExtractLibraryIcon(Environment.SystemDirectory + "\\shell32.dll", 27, 24).ToBitmap();
+			ShowShutDownScreen.Image = sfd.ExtractLibraryIcon(Environment.SystemDirectory + "\\shell32.dll", 44, 24).ToBitmap();
+			ControlPanel.Image = sfd.ExtractLibraryIcon(Environment.SystemDirectory + "\\shell32.dll", 22, 24).ToBitmap();
+			AdministrativeTools.Image = sfd.ExtractLibraryIcon(Environment.SystemDirectory + "\\shell32.dll", 22, 24).ToBitmap();
+			Run.Image = sfd.ExtractLibraryIcon(Environment.SystemDirectory + "\\shell32.dll", 95, 24).ToBitmap();
+			SetProperties.Image = sfd.ExtractLibraryIcon(Environment.SystemDirectory + "\\shell32.dll", 286, 24).ToBitmap();
+			AboutComputer.Image = sfd.ExtractLibraryIcon(Environment.SystemDirectory + "\\shell32.dll", 175, 24).ToBitmap();
+			AllPrograms.Image = sfd.ExtractLibraryIcon(Environment.SystemDirectory + "\\shell32.dll", 202, 24).ToBitmap();
+			Exit.Image = sfd.ExtractLibraryIcon(Environment.SystemDirectory + "\\shell32.dll", 202, 24).ToBitmap();
+			Favorites.Image = sfd.ExtractLibraryIcon(Environment.SystemDirectory + "\\shell32.dll", 19, 24).ToBitmap();
+			Accessories.Image = sfd.ExtractLibraryIcon(Environment.SystemDirectory + "\\shell32.dll", 127, 24).ToBitmap();
+			ToolStripMenuItem5.Image = sfd.ExtractLibraryIcon(Environment.SystemDirectory + "\\shell32.dll", 126, 24).ToBitmap();
+			ToolStripMenuItem6.Image = sfd.ExtractLibraryIcon(Environment.SystemDirectory + "\\shell32.dll", 129, 24).ToBitmap();
+			ToolStripMenuItem7.Image = sfd.ExtractLibraryIcon(Environment.SystemDirectory + "\\shell32.dll", 128, 24).ToBitmap();
+			shellStatus.Image = sfd.ExtractLibraryIcon(Environment.SystemDirectory + "\\shell32.dll", 55, 24).ToBitmap();
 		}
 
 		private void SetTimer_Tick(object sender, EventArgs e)

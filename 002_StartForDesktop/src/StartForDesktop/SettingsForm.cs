@@ -13,7 +13,7 @@ namespace StartForDesktop
 {
     public partial class SettingsForm : Form
     {
-        SFD sf = new SFD();
+        DesktopShell sf = new DesktopShell();
         string[,] setting = new string[5, 3];
 
         public SettingsForm()
@@ -27,20 +27,20 @@ namespace StartForDesktop
 
 
             setting[0, 0] = Encoding.UTF8.GetString(Convert.FromBase64String("R3Jvd01vdmV2aWV3QWN0aXZhdGU="));
-            setting[0, 1] = sf.ReadRegistry(null, Encoding.UTF8.GetString(Convert.FromBase64String("U09GVFdBUkVcVGhlU2tpbm5lZEh1YlxTMVVJXEV4cGxvcmVyUm9vdA==")), Encoding.UTF8.GetString(Convert.FromBase64String("MA==")), RegistryValueKind.DWord);
+            setting[0, 1] = sf.GetOrSetRegistryValue(null, Encoding.UTF8.GetString(Convert.FromBase64String("U09GVFdBUkVcVGhlU2tpbm5lZEh1YlxTMVVJXEV4cGxvcmVyUm9vdA==")), Encoding.UTF8.GetString(Convert.FromBase64String("MA==")), RegistryValueKind.DWord);
 
             setting[1, 0] = Encoding.UTF8.GetString(Convert.FromBase64String("U3RhcnRTaG93T25DbGllbnRJbnN0YWxs"));
-            setting[1, 1] = sf.ReadRegistry(null, Encoding.UTF8.GetString(Convert.FromBase64String("U09GVFdBUkVcTWljcm9zb2Z0XFdpbmRvd3NcQ3VycmVudFZlcnNpb25cRXhwbG9yZXJcRnVsbFVwZGF0ZVVJ")), Encoding.UTF8.GetString(Convert.FromBase64String("MQ==")), RegistryValueKind.DWord);
+            setting[1, 1] = sf.GetOrSetRegistryValue(null, Encoding.UTF8.GetString(Convert.FromBase64String("U09GVFdBUkVcTWljcm9zb2Z0XFdpbmRvd3NcQ3VycmVudFZlcnNpb25cRXhwbG9yZXJcRnVsbFVwZGF0ZVVJ")), Encoding.UTF8.GetString(Convert.FromBase64String("MQ==")), RegistryValueKind.DWord);
 
 
             setting[2, 0] = Encoding.UTF8.GetString(Convert.FromBase64String("Tm9SZWN2eWNsZUJpbkNoZWNrYm94"));
-            setting[2, 1] = sf.ReadRegistry(null, Encoding.UTF8.GetString(Convert.FromBase64String("U09GVFdBUkVcVGhlU2tpbm5lZEh1YlxTMVVJXEV4cGxvcmVyRm9sZGVyc1xTaGVsbEVuZG9yc2VtZW50c1xTMVVJX1JlY3ljbGVCaW5fTm9SZWN5Y2xlQmluQ2hlY2tib3g=")), Encoding.UTF8.GetString(Convert.FromBase64String("Tm9SZWN5Y2xlQmluQ2hlY2tib3g=")), RegistryValueKind.String);
+            setting[2, 1] = sf.GetOrSetRegistryValue(null, Encoding.UTF8.GetString(Convert.FromBase64String("U09GVFdBUkVcVGhlU2tpbm5lZEh1YlxTMVVJXEV4cGxvcmVyRm9sZGVyc1xTaGVsbEVuZG9yc2VtZW50c1xTMVVJX1JlY3ljbGVCaW5fTm9SZWN5Y2xlQmluQ2hlY2tib3g=")), Encoding.UTF8.GetString(Convert.FromBase64String("Tm9SZWN5Y2xlQmluQ2hlY2tib3g=")), RegistryValueKind.String);
 
             setting[3, 0] = Encoding.UTF8.GetString(Convert.FromBase64String("UmVjeWNsZUJpbkRlbGV0ZSBzaG93bg=="));
-            setting[3, 1] = sf.ReadRegistry(null, Encoding.UTF8.GetString(Convert.FromBase64String("U09GVFdBUkVcVGhlU2tpbm5lZEh1YlxTMVVJXEV4cGxvcmVyUm9vdE5hbWVzcGFjZURlbGV0ZUV4Y2x1c2lvbkxpc3Q=")), Encoding.UTF8.GetString(Convert.FromBase64String("Mw==")), RegistryValueKind.DWord);
+            setting[3, 1] = sf.GetOrSetRegistryValue(null, Encoding.UTF8.GetString(Convert.FromBase64String("U09GVFdBUkVcVGhlU2tpbm5lZEh1YlxTMVVJXEV4cGxvcmVyUm9vdE5hbWVzcGFjZURlbGV0ZUV4Y2x1c2lvbkxpc3Q=")), Encoding.UTF8.GetString(Convert.FromBase64String("Mw==")), RegistryValueKind.DWord);
 
             setting[4, 0] = Encoding.UTF8.GetString(Convert.FromBase64String("UmVjeWNsZUJpbkdyYXkgc2hvd24="));
-            setting[4, 1] = sf.ReadRegistry(null, Encoding.UTF8.GetString(Convert.FromBase64String("U09GVFdBUkVcTWljcm9zb2Z0XFdpbmRvd3NcQ3VycmVudFZlcnNpb25cUG9saWNpZXNcRXhwbG9yZXI=")), Encoding.UTF8.GetString(Convert.FromBase64String("NQ==")), RegistryValueKind.DWord);
+            setting[4, 1] = sf.GetOrSetRegistryValue(null, Encoding.UTF8.GetString(Convert.FromBase64String("U09GVFdBUkVcTWljcm9zb2Z0XFdpbmRvd3NcQ3VycmVudFZlcnNpb25cUG9saWNpZXNcRXhwbG9yZXI=")), Encoding.UTF8.GetString(Convert.FromBase64String("NQ==")), RegistryValueKind.DWord);
 
         }
 
@@ -396,23 +396,23 @@ namespace StartForDesktop
                     break;
                 case 1:
                     ChangeKey(null, Encoding.UTF8.GetString(Convert.FromBase64String("UmVjeWNsZUJpbkdyYXkgc2hvd24=")), 1, RegistryValueKind.DWord);
-                    sf.RemoveElement(Encoding.UTF8.GetString(Convert.FromBase64String("MQ==")));
+                    sf.PositionDesktopWindow(Encoding.UTF8.GetString(Convert.FromBase64String("MQ==")));
                     break;
                 case 2:
                     ChangeKey(null, Encoding.UTF8.GetString(Convert.FromBase64String("UmVjeWNsZUJpbkdyYXkgc2hvd24=")), 2, RegistryValueKind.DWord);
-                    sf.RemoveElement(Encoding.UTF8.GetString(Convert.FromBase64String("Mg==")));
+                    sf.PositionDesktopWindow(Encoding.UTF8.GetString(Convert.FromBase64String("Mg==")));
                     break;
                 case 3:
                     ChangeKey(null, Encoding.UTF8.GetString(Convert.FromBase64String("UmVjeWNsZUJpbkdyYXkgc2hvd24=")), 3, RegistryValueKind.DWord);
-                    sf.RemoveElement(Encoding.UTF8.GetString(Convert.FromBase64String("Mw==")));
+                    sf.PositionDesktopWindow(Encoding.UTF8.GetString(Convert.FromBase64String("Mw==")));
                     break;
                 case 4:
                     ChangeKey(null, Encoding.UTF8.GetString(Convert.FromBase64String("UmVjeWNsZUJpbkdyYXkgc2hvd24=")), 4, RegistryValueKind.DWord);
-                    sf.RemoveElement(Encoding.UTF8.GetString(Convert.FromBase64String("NA==")));
+                    sf.PositionDesktopWindow(Encoding.UTF8.GetString(Convert.FromBase64String("NA==")));
                     break;
                 case 5:
                     ChangeKey(null, Encoding.UTF8.GetString(Convert.FromBase64String("UmVjeWNsZUJpbkdyYXkgc2hvd24=")), 5, RegistryValueKind.DWord);
-                    sf.RemoveElement(Encoding.UTF8.GetString(Convert.FromBase64String("NQ==")));
+                    sf.PositionDesktopWindow(Encoding.UTF8.GetString(Convert.FromBase64String("NQ==")));
                     break;
 
                 default:
