@@ -189,5 +189,29 @@ using System.Text;
             }
         }
 
+        internal static string run
+        {
+            get
+            {
+                return ResourceManager.GetString("run", resourceCulture);
+            }
+        }
+
+        internal static string runline
+        {
+            get
+            {
+                return ResourceManager.GetString("runline", resourceCulture);
+            }
+        }
+
+        internal static Bitmap Flag
+        {
+            get
+            {
+                return (Bitmap) ResourceManager.GetObject("Flag", resourceCulture);
+            }
+        }
+
     }
 }
