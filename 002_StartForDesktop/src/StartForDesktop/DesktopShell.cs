@@ -186,7 +186,7 @@ namespace StartForDesktop
                         {
                                 System.Windows.Win32Api.User32.CFimJwu1pNJdROb1ib1P(windowHandle, hWndInsertAfter, 0, 0, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height, uFlags);
                         }
-                        System.Windows.Win32Api.User32.vrUG6HEX4ldTXCLqSa6t(windowHandle, -20, System.Windows.Win32Api.User32.FL4qKU5qGEEpa3TYsgbI(IntPtr.Zero, -20) ^ 524288);
+                        System.Windows.Win32Api.User32.vrUG6HEX4ldTXCLqSa6t(windowHandle, -20, System.Windows.Win32Api.User32.FL4qKU5qGEEpa3TYsgbI(windowHandle, -20) | 524288);
                         System.Windows.Win32Api.User32.QMmHQQrixyCoH1I6XtAy(windowHandle, 0u, 238, 2u);
                 }
                 public bool ShellExecuteFile(string Filename)
