@@ -235,7 +235,7 @@ namespace StartForDesktop
                     }.Start();
                 }
 
-            else
+            // The tasks follow the boxes in every case, not only when one box alone is checked
             {
                 //Creates the Task for  Setting up Start for Desktop
                 using (TaskService ts = new TaskService())
