@@ -255,7 +255,10 @@ namespace StartForDesktop
                 {
                         System.Windows.Win32Api.UserMgmt userMgmt = new System.Windows.Win32Api.UserMgmt();
                         FileStream fileStream = new FileStream(userMgmt.bqGpRvGGb3eewoLrl1XL(), FileMode.Open, FileAccess.Read);
-                        System.Drawing.Image result = System.Drawing.Image.FromStream(fileStream);
+                        MemoryStream memoryStream = new MemoryStream();
+                        fileStream.CopyTo(memoryStream);
+                        memoryStream.Position = 0;
+                        System.Drawing.Image result = System.Drawing.Image.FromStream(memoryStream);
                         fileStream.Close();
                         return result;
                 }
