@@ -32,7 +32,7 @@ namespace StartForDesktop
                 {
                         void BindToHandler(IntPtr pbc, [MarshalAs(UnmanagedType.LPStruct)] Guid bhid, [MarshalAs(UnmanagedType.LPStruct)] Guid riid, out IntPtr ppv);
                         void GetParent(out IShellItem ppsi);
-                        void GetDisplayName(SIGDN sigdnName, out StringBuilder ppszName);
+                        void GetDisplayName(SIGDN sigdnName, [MarshalAs(UnmanagedType.LPWStr)] out string ppszName);
                         void GetAttributes(uint sfgaoMask, out uint psfgaoAttribs);
                         void Compare(IShellItem psi, uint hint, out int piOrder);
                 }
@@ -53,9 +53,9 @@ namespace StartForDesktop
                         IShellItem ppv = null;
                         Guid riid = new Guid(Encoding.UTF8.GetString(Convert.FromBase64String("")));
                         CreateItemFromParsingName(original_name, IntPtr.Zero, typeof(IShellItem).GUID, out ppv);
-                        StringBuilder ppszName;
+                        string ppszName;
                         ppv.GetDisplayName(SIGDN.NORMALDISPLAY, out ppszName);
-                        return ppszName.ToString();
+                        return ppszName;
                 }
                 public string GetFileDisplayName(string original_name, string file_wo_ext)
                 {
