@@ -102,12 +102,12 @@ public class WindowTests : IDisposable
         ToolStripItemCollection items = DropDown("Favorites").DropDownItems;
         Call("SetValues", items);
 
-        Assert.Equal(new[] { "Alpha", "Alpha.sh", "beta", "beta.txt", "Menu", "Sub" }, items.Cast<ToolStripItem>().Select(i => i.Text));
+        Assert.Equal(new[] { "Alpha", "Alpha.sh", "beta", "beta.txt", "Sub" }, items.Cast<ToolStripItem>().Select(i => i.Text));
         ToolStripItem alpha = items[0];
         Assert.Equal(script, alpha.Tag);
         Assert.Equal(script, alpha.ToolTipText);
         Assert.NotNull(alpha.Image);
-        var sub = (ToolStripMenuItem)items[5];
+        var sub = (ToolStripMenuItem)items[4];
         Assert.NotNull(sub.Image);
         Assert.Equal(new[] { "c" }, sub.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
 

@@ -421,8 +421,8 @@ namespace StartForDesktop
 				// create directory with main directory name so we can get cool strip menu items... recursion methods help to use it
 				Favorites.DropDownItems.Add(CreateSubDirectory(dir));
 			}
-			// Don't let ignore empty folders with no entries
-			if (menuitemRecursion.Text != "")
+			// Leave out the folder's own item while it holds no entries
+			if (menuitemRecursion.HasDropDownItems)
 			{
 				// This will create submenu folder
 				Favorites.DropDownItems.Add(menuitemRecursion);
