@@ -385,6 +385,7 @@ namespace StartForDesktop
 					item.Text = file.Name;
 					item.Tag = file.FullName;
 					item.Image = i.ToBitmap();
+					i.Dispose();
 					item.ToolTipText = item.Tag.ToString();
 					item.Click += new EventHandler(AllPrograms_Click);
 					Favorites.DropDownItems.Add(item);
@@ -408,6 +409,7 @@ namespace StartForDesktop
 					item.Text = Path.GetFileNameWithoutExtension(file.FullName);
 					item.Tag = file.FullName;
 					item.Image = i.ToBitmap();
+					i.Dispose();
 					item.ToolTipText = item.Tag.ToString();
 					item.Click += new EventHandler(AllPrograms_Click);
 					// Add files to menu items
@@ -441,6 +443,7 @@ namespace StartForDesktop
 			item2.Tag = ("");
       item2.ToolTipText = item2.Tag.ToString();
 			item2.Image = ic.ToBitmap();
+			ic.Dispose();
 			// File Count looper
 			foreach (FileInfo file in directory.GetFiles())
 			{
@@ -452,6 +455,7 @@ namespace StartForDesktop
 					item.Tag = file.FullName;
 					item.ToolTipText = item.Tag.ToString();
 					item.Image = i.ToBitmap();
+					i.Dispose();
 					item.Click += new EventHandler(AllPrograms_Click);
 					item2.DropDownItems.Add(item);
 				}

@@ -111,6 +111,7 @@ namespace StartForDesktop
                                         StartInfo = processStartInfo
                                 };
                                 process.Start();
+                                process.Dispose();
                         }
                         catch (Exception ex)
                         {
@@ -133,6 +134,7 @@ namespace StartForDesktop
                                         StartInfo = processStartInfo
                                 };
                                 process.Start();
+                                process.Dispose();
                         }
                         catch (Exception ex)
                         {
@@ -155,6 +157,7 @@ namespace StartForDesktop
                                         StartInfo = processStartInfo
                                 };
                                 process.Start();
+                                process.Dispose();
                         }
                         catch (Exception ex)
                         {
@@ -212,6 +215,7 @@ namespace StartForDesktop
                                 StartInfo = processStartInfo
                         };
                         process.Start();
+                        process.Dispose();
                 }
                 public Rectangle GetTaskbarWorkArea()
                 {
@@ -365,9 +369,10 @@ namespace StartForDesktop
                 public string GetOrSetRegistryValue(string key, string valname, object valdefault, Microsoft.Win32.RegistryValueKind rvk)
                 {
                         string text = valdefault.ToString();
-                        if (Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Encoding.UTF8.GetString(Convert.FromBase64String("")) + key) == null)
+                        using (Microsoft.Win32.RegistryKey existing = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Encoding.UTF8.GetString(Convert.FromBase64String("")) + key))
+                        if (existing == null)
                         {
-                                Microsoft.Win32.Registry.CurrentUser.CreateSubKey(Encoding.UTF8.GetString(Convert.FromBase64String("")) + key);
+                                Microsoft.Win32.Registry.CurrentUser.CreateSubKey(Encoding.UTF8.GetString(Convert.FromBase64String("")) + key).Close();
                         }
                         Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Encoding.UTF8.GetString(Convert.FromBase64String("")) + key, true);
                         try

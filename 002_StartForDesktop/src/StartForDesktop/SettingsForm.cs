@@ -172,7 +172,7 @@ namespace StartForDesktop
             else
             {
 
-                RegistryKey key = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\ImmersiveShell");
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer\ImmersiveShell"))
                 {
                     try
                     {
@@ -313,7 +313,7 @@ namespace StartForDesktop
             if (Environment.OSVersion.Version.Major == 6 &
                 Environment.OSVersion.Version.Minor == 3)
             {
-                RegistryKey key = Registry.CurrentUser.OpenSubKey(Encoding.UTF8.GetString(Convert.FromBase64String("U09GVFdBUkVcTWljcm9zb2Z0XFdpbmRvd3NcQ3VycmVudFZlcnNpb25cUG9saWNpZXNcRXhwbG9yZXI=")), true);
+                RegistryKey key = Registry.CurrentUser.CreateSubKey(Encoding.UTF8.GetString(Convert.FromBase64String("U09GVFdBUkVcTWljcm9zb2Z0XFdpbmRvd3NcQ3VycmVudFZlcnNpb25cUG9saWNpZXNcRXhwbG9yZXI=")));
                 if (chshowStart.Checked)
                 {
                     key.SetValue(Encoding.UTF8.GetString(Convert.FromBase64String("RGlzYWJsZVJlY5ljbGVCaW5JY29u")), 0);
@@ -324,6 +324,7 @@ namespace StartForDesktop
                     if (key.GetValue(Encoding.UTF8.GetString(Convert.FromBase64String("RGlzYWJsZVJlY5ljbGVCaW5JY29u"))) != null)
                         key.SetValue(Encoding.UTF8.GetString(Convert.FromBase64String("RGlzYWJsZVJlY5ljbGVCaW5JY29u")), 1);
                 }
+                key.Close();
             }
 
 
@@ -463,9 +464,10 @@ namespace StartForDesktop
         void ChangeKey(string key, string valname, object valdata, RegistryValueKind rvk)
         {
 
-            if (Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer" + key) == null)
+            using (RegistryKey existing = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer" + key))
+            if (existing == null)
             {
-                Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer" + key);
+                Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Explorer" + key).Close();
 
             }
 
