@@ -34,44 +34,40 @@ namespace System.Windows.Win32Api
             Console.WriteLine("keybd_event: " + (Keys)bVk + ((dwFlags & 2) == 0 ? " down" : " up"));
         }
 
-        // FindWindow: no shell windows here.
-        public static IntPtr FdAYP93ClVpk7E8vCZvV(string lpClassName, string lpWindowName)
+        // No shell windows here.
+        public static IntPtr FindWindow(string lpClassName, string lpWindowName)
         {
             return IntPtr.Zero;
         }
 
-        // SetWindowPos
-        public static bool CFimJwu1pNJdROb1ib1P(IntPtr hWnd, IntPtr hWndInsertAfter, int x, int y, int cx, int cy, uint uFlags)
+        public static bool SetWindowPos(IntPtr hWnd, IntPtr hWndInsertAfter, int x, int y, int cx, int cy, uint uFlags)
         {
             return false;
         }
 
-        // GetWindowLong
-        public static int FL4qKU5qGEEpa3TYsgbI(IntPtr hWnd, int nIndex)
+        public static int GetWindowLong(IntPtr hWnd, int nIndex)
         {
             return 0;
         }
 
-        // SetWindowLong
-        public static int vrUG6HEX4ldTXCLqSa6t(IntPtr hWnd, int nIndex, int dwNewLong)
+        public static int SetWindowLong(IntPtr hWnd, int nIndex, int dwNewLong)
         {
             return 0;
         }
 
-        // SetLayeredWindowAttributes
-        public static bool QMmHQQrixyCoH1I6XtAy(IntPtr hwnd, uint crKey, byte bAlpha, uint dwFlags)
+        public static bool SetLayeredWindowAttributes(IntPtr hwnd, uint crKey, byte bAlpha, uint dwFlags)
         {
             return false;
         }
 
-        // LoadString: there are no Windows libraries to read strings from.
-        public static int iC3O4bJLqyiys0wKGHcu(IntPtr hInstance, int uID, StringBuilder lpBuffer, int nBufferMax)
+        // There are no Windows libraries to read strings from.
+        public static int LoadString(IntPtr hInstance, int uID, StringBuilder lpBuffer, int nBufferMax)
         {
             return 0;
         }
 
-        // PrivateExtractIcons: the application icon at the asked size.
-        public static int hybdkp3cRvMy6v9fvdbe(string lpszFile, int nIconIndex, int cxIcon, int cyIcon, out IntPtr phicon, out IntPtr piconid, int nIcons, IntPtr flags)
+        // The application icon at the asked size.
+        public static int PrivateExtractIcons(string lpszFile, int nIconIndex, int cxIcon, int cyIcon, out IntPtr phicon, out IntPtr piconid, int nIcons, IntPtr flags)
         {
             phicon = Shell32.IconHandle(cxIcon, cyIcon);
             piconid = IntPtr.Zero;
@@ -86,22 +82,19 @@ namespace System.Windows.Win32Api
             return IntPtr.Zero;
         }
 
-        // ExpandEnvironmentStrings
-        public static int BnK9aoJ24s0bPigUXXrM(string lpSrc, StringBuilder lpDst, int nSize)
+        public static int ExpandEnvironmentStrings(string lpSrc, StringBuilder lpDst, int nSize)
         {
             string expanded = Environment.ExpandEnvironmentVariables(lpSrc);
             lpDst.Clear().Append(expanded);
             return expanded.Length + 1;
         }
 
-        // LoadLibraryEx
-        public static IntPtr S5Fa46UkKZK5we8IrOe3(string lpFileName, IntPtr hFile, uint dwFlags)
+        public static IntPtr LoadLibraryEx(string lpFileName, IntPtr hFile, uint dwFlags)
         {
             return IntPtr.Zero;
         }
 
-        // FreeLibrary
-        public static bool nJSWA29lbRPZIoackNvC(IntPtr hModule)
+        public static bool FreeLibrary(IntPtr hModule)
         {
             return false;
         }
@@ -142,21 +135,20 @@ namespace System.Windows.Win32Api
             Console.WriteLine("RunFileDialog: " + lpszTitle + ": " + lpszPrompt);
         }
 
-        // SHGetLocalizedName: no localized names here, so the failure code E_FAIL.
-        public static int eA5ECj5KIoJGYDI2k301(string pszPath, StringBuilder pszResModule, ref int cch, out int pidsRes)
+        // No localized names here, so the failure code E_FAIL.
+        public static int SHGetLocalizedName(string pszPath, StringBuilder pszResModule, ref int cch, out int pidsRes)
         {
             pidsRes = 0;
             return unchecked((int)0x80004005);
         }
 
-        // ShellExecuteEx
-        public static bool xybQa4AI403FwlZV5G8n(ref SHELLEXECUTEINFO lpExecInfo)
+        public static bool ShellExecuteEx(ref SHELLEXECUTEINFO lpExecInfo)
         {
             return false;
         }
 
-        // SHAppBarMessage: the taskbar lies along the bottom edge of the primary screen, below its working area.
-        public static IntPtr Bpf12YRm9IiqQs4WaONI(int dwMessage, ref APPBARDATA pData)
+        // The taskbar lies along the bottom edge of the primary screen, below its working area.
+        public static IntPtr SHAppBarMessage(int dwMessage, ref APPBARDATA pData)
         {
             Screen screen = Screen.PrimaryScreen;
             pData.rc.left = screen.Bounds.Left;
@@ -166,8 +158,8 @@ namespace System.Windows.Win32Api
             return new IntPtr(1);
         }
 
-        // ExtractIconEx: the application icon, large and small.
-        public static int M8FLBA5h4CHExt7og5lS(string lpszFile, int nIconIndex, IntPtr[] phiconLarge, IntPtr[] phiconSmall, int nIcons)
+        // The application icon, large and small.
+        public static int ExtractIconEx(string lpszFile, int nIconIndex, IntPtr[] phiconLarge, IntPtr[] phiconSmall, int nIcons)
         {
             phiconLarge[0] = IconHandle(32, 32);
             phiconSmall[0] = IconHandle(16, 16);
@@ -178,7 +170,7 @@ namespace System.Windows.Win32Api
     public class UserMgmt
     {
         // The user's picture file: there is none here.
-        public string bqGpRvGGb3eewoLrl1XL()
+        public string GetUserPicturePath()
         {
             return null;
         }

@@ -63,17 +63,17 @@ namespace StartForDesktop
                         StringBuilder stringBuilder = new StringBuilder(500);
                         int capacity = stringBuilder.Capacity;
                         int num;
-                        if (System.Windows.Win32Api.Shell32.eA5ECj5KIoJGYDI2k301(original_name, stringBuilder, ref capacity, out num) == 0)
+                        if (System.Windows.Win32Api.Shell32.SHGetLocalizedName(original_name, stringBuilder, ref capacity, out num) == 0)
                         {
-                                System.Windows.Win32Api.Kernel32.BnK9aoJ24s0bPigUXXrM(stringBuilder.ToString(), stringBuilder, stringBuilder.Capacity);
-                                IntPtr intPtr = System.Windows.Win32Api.Kernel32.S5Fa46UkKZK5we8IrOe3(stringBuilder.ToString(), IntPtr.Zero, 3u);
+                                System.Windows.Win32Api.Kernel32.ExpandEnvironmentStrings(stringBuilder.ToString(), stringBuilder, stringBuilder.Capacity);
+                                IntPtr intPtr = System.Windows.Win32Api.Kernel32.LoadLibraryEx(stringBuilder.ToString(), IntPtr.Zero, 3u);
                                 if (intPtr != IntPtr.Zero)
                                 {
-                                        if (System.Windows.Win32Api.User32.iC3O4bJLqyiys0wKGHcu(intPtr, num, stringBuilder, stringBuilder.Capacity) != 0)
+                                        if (System.Windows.Win32Api.User32.LoadString(intPtr, num, stringBuilder, stringBuilder.Capacity) != 0)
                                         {
                                                 text = stringBuilder.ToString();
                                         }
-                                        System.Windows.Win32Api.Kernel32.nJSWA29lbRPZIoackNvC(intPtr);
+                                        System.Windows.Win32Api.Kernel32.FreeLibrary(intPtr);
                                 }
                         }
                         else if (IsDirectory(original_name))
@@ -168,29 +168,29 @@ namespace StartForDesktop
                 {
                         IntPtr hWndInsertAfter = hwndTopmost;
                         uint uFlags = SwpShowWindow;
-                        IntPtr windowHandle = System.Windows.Win32Api.User32.FdAYP93ClVpk7E8vCZvV(Encoding.UTF8.GetString(Convert.FromBase64String("")), null);
+                        IntPtr windowHandle = System.Windows.Win32Api.User32.FindWindow(Encoding.UTF8.GetString(Convert.FromBase64String("")), null);
                         if (mode == Encoding.UTF8.GetString(Convert.FromBase64String("MQ==")))
                         {
-                                System.Windows.Win32Api.User32.CFimJwu1pNJdROb1ib1P(windowHandle, hWndInsertAfter, 0, 0, 880, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height, uFlags);
+                                System.Windows.Win32Api.User32.SetWindowPos(windowHandle, hWndInsertAfter, 0, 0, 880, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height, uFlags);
                         }
                         else if (mode == Encoding.UTF8.GetString(Convert.FromBase64String("Mg==")))
                         {
-                                System.Windows.Win32Api.User32.CFimJwu1pNJdROb1ib1P(windowHandle, hWndInsertAfter, 0, 0, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width, 400, uFlags);
+                                System.Windows.Win32Api.User32.SetWindowPos(windowHandle, hWndInsertAfter, 0, 0, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width, 400, uFlags);
                         }
                         else if (mode == Encoding.UTF8.GetString(Convert.FromBase64String("Mw==")))
                         {
-                                System.Windows.Win32Api.User32.CFimJwu1pNJdROb1ib1P(windowHandle, hWndInsertAfter, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - 880, 0, 880, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height, uFlags);
+                                System.Windows.Win32Api.User32.SetWindowPos(windowHandle, hWndInsertAfter, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width - 880, 0, 880, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height, uFlags);
                         }
                         else if (mode == Encoding.UTF8.GetString(Convert.FromBase64String("NA==")))
                         {
-                                System.Windows.Win32Api.User32.CFimJwu1pNJdROb1ib1P(windowHandle, hWndInsertAfter, 0, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height - 400, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width, 400, uFlags);
+                                System.Windows.Win32Api.User32.SetWindowPos(windowHandle, hWndInsertAfter, 0, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height - 400, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width, 400, uFlags);
                         }
                         else if (mode == Encoding.UTF8.GetString(Convert.FromBase64String("NQ==")))
                         {
-                                System.Windows.Win32Api.User32.CFimJwu1pNJdROb1ib1P(windowHandle, hWndInsertAfter, 0, 0, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height, uFlags);
+                                System.Windows.Win32Api.User32.SetWindowPos(windowHandle, hWndInsertAfter, 0, 0, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height, uFlags);
                         }
-                        System.Windows.Win32Api.User32.vrUG6HEX4ldTXCLqSa6t(windowHandle, -20, System.Windows.Win32Api.User32.FL4qKU5qGEEpa3TYsgbI(windowHandle, -20) | 524288);
-                        System.Windows.Win32Api.User32.QMmHQQrixyCoH1I6XtAy(windowHandle, 0u, 238, 2u);
+                        System.Windows.Win32Api.User32.SetWindowLong(windowHandle, -20, System.Windows.Win32Api.User32.GetWindowLong(windowHandle, -20) | 524288);
+                        System.Windows.Win32Api.User32.SetLayeredWindowAttributes(windowHandle, 0u, 238, 2u);
                 }
                 public bool ShellExecuteFile(string Filename)
                 {
@@ -200,7 +200,7 @@ namespace StartForDesktop
                         shellexecuteinfo.lpFile = Filename;
                         shellexecuteinfo.nShow = 5;
                         shellexecuteinfo.fMask = 12u;
-                        return System.Windows.Win32Api.Shell32.xybQa4AI403FwlZV5G8n(ref shellexecuteinfo);
+                        return System.Windows.Win32Api.Shell32.ShellExecuteEx(ref shellexecuteinfo);
                 }
                 public void StartProcess(string _filename, string _args)
                 {
@@ -221,7 +221,7 @@ namespace StartForDesktop
                 {
                         System.Windows.Win32Api.Shell32.APPBARDATA appbardata = default(System.Windows.Win32Api.Shell32.APPBARDATA);
                         appbardata.cbSize = Marshal.SizeOf(appbardata);
-                        if (System.Windows.Win32Api.Shell32.Bpf12YRm9IiqQs4WaONI(5, ref appbardata) == IntPtr.Zero)
+                        if (System.Windows.Win32Api.Shell32.SHAppBarMessage(5, ref appbardata) == IntPtr.Zero)
                         {
                                 throw new Win32Exception(Encoding.UTF8.GetString(Convert.FromBase64String("")));
                         }
@@ -237,9 +237,9 @@ namespace StartForDesktop
                         {
                                 IntPtr.Zero
                         };
-                        System.Windows.Win32Api.Shell32.M8FLBA5h4CHExt7og5lS(System.Environment.SystemDirectory + Encoding.UTF8.GetString(Convert.FromBase64String("")), 0, array, array2, 1);
+                        System.Windows.Win32Api.Shell32.ExtractIconEx(System.Environment.SystemDirectory + Encoding.UTF8.GetString(Convert.FromBase64String("")), 0, array, array2, 1);
                         Icon icon = (Icon)Icon.FromHandle(array2[0]).Clone();
-                        if (System.Windows.Win32Api.Shell32.M8FLBA5h4CHExt7og5lS(filepath, index, array, array2, 1) > 0 && array2[0] != IntPtr.Zero)
+                        if (System.Windows.Win32Api.Shell32.ExtractIconEx(filepath, index, array, array2, 1) > 0 && array2[0] != IntPtr.Zero)
                         {
                                 icon = (Icon)Icon.FromHandle(array2[0]).Clone();
                         }
@@ -247,7 +247,7 @@ namespace StartForDesktop
                 }
                 public Icon ExtractLibraryIcon(string libraryName, int iconIndex, int size)
                 {
-                        System.Windows.Win32Api.User32.hybdkp3cRvMy6v9fvdbe(libraryName, iconIndex, size, size, out iconHandle, out iconId, 1, IntPtr.Zero);
+                        System.Windows.Win32Api.User32.PrivateExtractIcons(libraryName, iconIndex, size, size, out iconHandle, out iconId, 1, IntPtr.Zero);
                         if (iconHandle != IntPtr.Zero)
                         {
                                 return Icon.FromHandle(iconHandle);
@@ -258,7 +258,7 @@ namespace StartForDesktop
                 public System.Drawing.Image LoadUserPicture()
                 {
                         System.Windows.Win32Api.UserMgmt userMgmt = new System.Windows.Win32Api.UserMgmt();
-                        FileStream fileStream = new FileStream(userMgmt.bqGpRvGGb3eewoLrl1XL(), FileMode.Open, FileAccess.Read);
+                        FileStream fileStream = new FileStream(userMgmt.GetUserPicturePath(), FileMode.Open, FileAccess.Read);
                         MemoryStream memoryStream = new MemoryStream();
                         fileStream.CopyTo(memoryStream);
                         memoryStream.Position = 0;

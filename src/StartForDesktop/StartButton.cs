@@ -27,11 +27,11 @@ namespace StartForDesktop
         }
 
         /// <summary>
-        /// Looks up the taskbar's Start button window (FindWindow by its class) and keeps its handle.
+        /// Looks up the taskbar's Start button window by its class and keeps its handle.
         /// </summary>
         public void CheckStartButton()
         {
-            startButtonHandle = User32.FdAYP93ClVpk7E8vCZvV("Button", null);
+            startButtonHandle = User32.FindWindow("Button", null);
         }
 
         public void StartHandling()
@@ -43,7 +43,7 @@ namespace StartForDesktop
         {
             if (handling && startButtonHandle != IntPtr.Zero)
             {
-                User32.CFimJwu1pNJdROb1ib1P(startButtonHandle, IntPtr.Zero, 0, 0, 0, 0, SwpHideWindow);
+                User32.SetWindowPos(startButtonHandle, IntPtr.Zero, 0, 0, 0, 0, SwpHideWindow);
             }
         }
     }
