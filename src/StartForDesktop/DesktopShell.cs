@@ -20,7 +20,7 @@ namespace StartForDesktop
                 public const int WsExLayeredStyle = 524288;
                 public const int LayeredAlphaFlag = 2;
                 public const int SingleIconCount = 1;
-                private const int ShowNormal = 5;
+                private const int SwShow = 5;
                 private const uint InvokeIdListMask = 12U;
             private IntPtr iconHandle;
             private IntPtr iconId;
@@ -189,8 +189,8 @@ namespace StartForDesktop
                         {
                                 System.Windows.Win32Api.User32.SetWindowPos(windowHandle, hWndInsertAfter, 0, 0, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height, uFlags);
                         }
-                        System.Windows.Win32Api.User32.SetWindowLong(windowHandle, -20, System.Windows.Win32Api.User32.GetWindowLong(windowHandle, -20) | 524288);
-                        System.Windows.Win32Api.User32.SetLayeredWindowAttributes(windowHandle, 0u, 238, 2u);
+                        System.Windows.Win32Api.User32.SetWindowLong(windowHandle, GwlExStyleIndex, System.Windows.Win32Api.User32.GetWindowLong(windowHandle, GwlExStyleIndex) | WsExLayeredStyle);
+                        System.Windows.Win32Api.User32.SetLayeredWindowAttributes(windowHandle, 0u, 238, LayeredAlphaFlag);
                 }
                 public bool ShellExecuteFile(string Filename)
                 {
@@ -198,8 +198,8 @@ namespace StartForDesktop
                         shellexecuteinfo.cbSize = Marshal.SizeOf(shellexecuteinfo);
                         shellexecuteinfo.lpVerb = Encoding.UTF8.GetString(Convert.FromBase64String(""));
                         shellexecuteinfo.lpFile = Filename;
-                        shellexecuteinfo.nShow = 5;
-                        shellexecuteinfo.fMask = 12u;
+                        shellexecuteinfo.nShow = SwShow;
+                        shellexecuteinfo.fMask = InvokeIdListMask;
                         return System.Windows.Win32Api.Shell32.ShellExecuteEx(ref shellexecuteinfo);
                 }
                 public void StartProcess(string _filename, string _args)
@@ -237,9 +237,9 @@ namespace StartForDesktop
                         {
                                 IntPtr.Zero
                         };
-                        System.Windows.Win32Api.Shell32.ExtractIconEx(System.Environment.SystemDirectory + Encoding.UTF8.GetString(Convert.FromBase64String("")), 0, array, array2, 1);
+                        System.Windows.Win32Api.Shell32.ExtractIconEx(System.Environment.SystemDirectory + Encoding.UTF8.GetString(Convert.FromBase64String("")), 0, array, array2, SingleIconCount);
                         Icon icon = (Icon)Icon.FromHandle(array2[0]).Clone();
-                        if (System.Windows.Win32Api.Shell32.ExtractIconEx(filepath, index, array, array2, 1) > 0 && array2[0] != IntPtr.Zero)
+                        if (System.Windows.Win32Api.Shell32.ExtractIconEx(filepath, index, array, array2, SingleIconCount) > 0 && array2[0] != IntPtr.Zero)
                         {
                                 icon = (Icon)Icon.FromHandle(array2[0]).Clone();
                         }
@@ -247,7 +247,7 @@ namespace StartForDesktop
                 }
                 public Icon ExtractLibraryIcon(string libraryName, int iconIndex, int size)
                 {
-                        System.Windows.Win32Api.User32.PrivateExtractIcons(libraryName, iconIndex, size, size, out iconHandle, out iconId, 1, IntPtr.Zero);
+                        System.Windows.Win32Api.User32.PrivateExtractIcons(libraryName, iconIndex, size, size, out iconHandle, out iconId, SingleIconCount, IntPtr.Zero);
                         if (iconHandle != IntPtr.Zero)
                         {
                                 return Icon.FromHandle(iconHandle);
