@@ -59,42 +59,36 @@ namespace StartForDesktop
                 }
                 public string GetFileDisplayName(string original_name, string file_wo_ext)
                 {
-                        string text = Encoding.UTF8.GetString(Convert.FromBase64String(""));
+                        string displayName = Encoding.UTF8.GetString(Convert.FromBase64String(""));
                         StringBuilder stringBuilder = new StringBuilder(500);
                         int capacity = stringBuilder.Capacity;
-                        int num;
-                        if (System.Windows.Win32Api.Shell32.SHGetLocalizedName(original_name, stringBuilder, ref capacity, out num) == 0)
+                        int resourceId;
+                        if (System.Windows.Win32Api.Shell32.SHGetLocalizedName(original_name, stringBuilder, ref capacity, out resourceId) == 0)
                         {
                                 System.Windows.Win32Api.Kernel32.ExpandEnvironmentStrings(stringBuilder.ToString(), stringBuilder, stringBuilder.Capacity);
-                                IntPtr intPtr = System.Windows.Win32Api.Kernel32.LoadLibraryEx(stringBuilder.ToString(), IntPtr.Zero, 3u);
-                                if (intPtr != IntPtr.Zero)
+                                IntPtr module = System.Windows.Win32Api.Kernel32.LoadLibraryEx(stringBuilder.ToString(), IntPtr.Zero, 3u);
+                                if (module != IntPtr.Zero)
                                 {
-                                        if (System.Windows.Win32Api.User32.LoadString(intPtr, num, stringBuilder, stringBuilder.Capacity) != 0)
+                                        if (System.Windows.Win32Api.User32.LoadString(module, resourceId, stringBuilder, stringBuilder.Capacity) != 0)
                                         {
-                                                text = stringBuilder.ToString();
+                                                displayName = stringBuilder.ToString();
                                         }
-                                        System.Windows.Win32Api.Kernel32.FreeLibrary(intPtr);
+                                        System.Windows.Win32Api.Kernel32.FreeLibrary(module);
                                 }
                         }
                         else if (IsDirectory(original_name))
                         {
-                                text = Path.GetFileNameWithoutExtension(original_name);
+                                displayName = Path.GetFileNameWithoutExtension(original_name);
                         }
                         else
                         {
-                                text = Path.GetFileName(file_wo_ext);
+                                displayName = Path.GetFileName(file_wo_ext);
                         }
-                        return text;
+                        return displayName;
                 }
                 private static bool IsDirectory(string path)
                 {
-                        FileAttributes attributes = File.GetAttributes(path);
-                        bool result = false;
-                        if ((attributes & FileAttributes.Directory) != 0)
-                        {
-                                result = true;
-                        }
-                        return result;
+                        return (File.GetAttributes(path) & FileAttributes.Directory) != 0;
                 }
                 public void StartFileWithShell(string _filename)
                 {
@@ -229,19 +223,19 @@ namespace StartForDesktop
                 }
                 public Icon ExtractIconFromFile(string filepath, int index)
                 {
-                        IntPtr[] array = new IntPtr[]
+                        IntPtr[] largeIcons = new IntPtr[]
                         {
                                 IntPtr.Zero
                         };
-                        IntPtr[] array2 = new IntPtr[]
+                        IntPtr[] smallIcons = new IntPtr[]
                         {
                                 IntPtr.Zero
                         };
-                        System.Windows.Win32Api.Shell32.ExtractIconEx(System.Environment.SystemDirectory + Encoding.UTF8.GetString(Convert.FromBase64String("")), 0, array, array2, SingleIconCount);
-                        Icon icon = (Icon)Icon.FromHandle(array2[0]).Clone();
-                        if (System.Windows.Win32Api.Shell32.ExtractIconEx(filepath, index, array, array2, SingleIconCount) > 0 && array2[0] != IntPtr.Zero)
+                        System.Windows.Win32Api.Shell32.ExtractIconEx(System.Environment.SystemDirectory + Encoding.UTF8.GetString(Convert.FromBase64String("")), 0, largeIcons, smallIcons, SingleIconCount);
+                        Icon icon = (Icon)Icon.FromHandle(smallIcons[0]).Clone();
+                        if (System.Windows.Win32Api.Shell32.ExtractIconEx(filepath, index, largeIcons, smallIcons, SingleIconCount) > 0 && smallIcons[0] != IntPtr.Zero)
                         {
-                                icon = (Icon)Icon.FromHandle(array2[0]).Clone();
+                                icon = (Icon)Icon.FromHandle(smallIcons[0]).Clone();
                         }
                         return icon;
                 }
@@ -368,7 +362,7 @@ namespace StartForDesktop
                 }
                 public string GetOrSetRegistryValue(string key, string valname, object valdefault, Microsoft.Win32.RegistryValueKind rvk)
                 {
-                        string text = valdefault.ToString();
+                        string value = valdefault.ToString();
                         using (Microsoft.Win32.RegistryKey existing = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Encoding.UTF8.GetString(Convert.FromBase64String("")) + key))
                         if (existing == null)
                         {
@@ -379,7 +373,7 @@ namespace StartForDesktop
                         {
                                 if (registryKey.GetValue(valname) != null)
                                 {
-                                        text = registryKey.GetValue(valname).ToString();
+                                        value = registryKey.GetValue(valname).ToString();
                                 }
                                 else
                                 {
@@ -391,7 +385,7 @@ namespace StartForDesktop
                                 Console.WriteLine(ex.Message);
                         }
                         registryKey.Close();
-                        return text;
+                        return value;
                 }
                 private IntPtr hwndTopmost = new IntPtr(-1);
         }
