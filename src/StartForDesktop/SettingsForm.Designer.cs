@@ -73,7 +73,7 @@ namespace StartForDesktop
             this.tabUwpAll.Controls.Add(this.chShowMetroStart);
             this.tabUwpAll.Name = "t1";
             this.tabUwpAll.UseVisualStyleBackColor = true;
-            this.tabUwpAll.Click += new System.EventHandler(this.tabPage2_Click);
+            this.tabUwpAll.Click += new System.EventHandler(this.tabUwpAll_Click);
             // 
             // checkHideRecycleBinOnDesktop
             // 
@@ -151,7 +151,7 @@ namespace StartForDesktop
             resources.GetString("cmbOpenStore.Items"),
             resources.GetString("cmbOpenStore.Items1")});
             this.cmbOpenStore.Name = "cmbOpenStore";
-            this.cmbOpenStore.SelectedIndexChanged += new System.EventHandler(this.checkHideRecycleBinOnDesktop_SelectedIndexChanged);
+            this.cmbOpenStore.SelectedIndexChanged += new System.EventHandler(this.cmbOpenStore_SelectedIndexChanged);
             // 
             // btnMetroSettings
             // 
@@ -185,7 +185,7 @@ namespace StartForDesktop
             resources.ApplyResources(this.btnBack, "btnBack");
             this.btnBack.Name = "btnBack";
             this.btnBack.UseVisualStyleBackColor = true;
-            this.btnBack.Click += new System.EventHandler(this.cbxinternet_Click);
+            this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
             // 
             // boxOpenStoreOnCollection
             // 
@@ -201,7 +201,7 @@ namespace StartForDesktop
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "SettingsForm";
-            this.Load += new System.EventHandler(this.CheckStyleChanged);
+            this.Load += new System.EventHandler(this.SettingsForm_Load);
             this.pnlSettings.ResumeLayout(false);
             this.tcSettings.ResumeLayout(false);
             this.tabUwpAll.ResumeLayout(false);

@@ -432,7 +432,7 @@ namespace StartForDesktop
 
         //Events 
 
-        private void CheckStyleChanged(object sender, EventArgs e)
+        private void SettingsForm_Load(object sender, EventArgs e)
         {
             ActivateSetting();
 
@@ -449,12 +449,12 @@ namespace StartForDesktop
             ActivateSetting();
         }
 
-        private void tabPage2_Click(object sender, EventArgs e)
+        private void tabUwpAll_Click(object sender, EventArgs e)
         {
 
         }
 
-        private void cbxinternet_Click(object sender, EventArgs e)
+        private void btnBack_Click(object sender, EventArgs e)
         {
             tcSettings.SelectedTab = tabUwpAll;
 
@@ -485,7 +485,7 @@ namespace StartForDesktop
 
             rk.Close();
         }
-        private void checkHideRecycleBinOnDesktop_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbOpenStore_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cmbOpenStore.SelectedIndex == 0)
                 btnMetroSettings.Enabled = true;
