@@ -97,10 +97,10 @@ public class WindowTests : IDisposable
             File.WriteAllText(Path.Combine(menu, file), "");
         }
 
-        Call("Directory1", new DirectoryInfo(menu));
+        Call("AddFilesToFavorites", new DirectoryInfo(menu));
         Call("PaintMenu", menu);
         ToolStripItemCollection items = DropDown("Favorites").DropDownItems;
-        Call("SetValues", items);
+        Call("SortItems", items);
 
         Assert.Equal(new[] { "Alpha", "Alpha.sh", "beta", "beta.txt", "Sub" }, items.Cast<ToolStripItem>().Select(i => i.Text));
         ToolStripItem alpha = items[0];
@@ -225,7 +225,7 @@ public class WindowTests : IDisposable
             Func<int, int, IntPtr> press = (message, code) =>
             {
                 Marshal.WriteInt32(key, code);
-                return (IntPtr)Call("HotkeysHandlerClass", 0, (IntPtr)message, key);
+                return (IntPtr)Call("HotkeysHandlerCallback", 0, (IntPtr)message, key);
             };
             window.Opacity = 0;
             window.Top = 5;

@@ -164,7 +164,7 @@ namespace StartForDesktop
 			frmSetForm.Show();
 		}
 
-		private void OpenToolStripMenuItem1_Click(object sender, EventArgs e)
+		private void OpenStartMenuOptions(object sender, EventArgs e)
 		{
       frmStart = new Form1();
       frmStartMySettings = new Form();
@@ -195,12 +195,12 @@ namespace StartForDesktop
 			PaintImages();
 			Opacity = 0;
 			DirectoryInfo di = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.StartMenu));
-			Directory1(di);
+			AddFilesToFavorites(di);
 			DirectoryInfo di2 = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.CommonStartMenu));
-			Directory1(di2);
+			AddFilesToFavorites(di2);
 			PaintMenu(Environment.GetFolderPath(Environment.SpecialFolder.StartMenu) + "\\Programs");
 			PaintMenu(Environment.GetFolderPath(Environment.SpecialFolder.CommonStartMenu) + "\\Programs");
-			SetValues(Favorites.DropDown.Items);
+			SortItems(Favorites.DropDown.Items);
 			ptrMyHook = SetHook(HotkeysHandler);
 			sb.StartHandling();
 		}
@@ -211,7 +211,7 @@ namespace StartForDesktop
 			{
 				if (_proc == null)
 				{
-					_proc = HotkeysHandlerClass;
+					_proc = HotkeysHandlerCallback;
 				}
 
 				return _proc;
@@ -242,7 +242,7 @@ namespace StartForDesktop
 		/// Key Handler of this window... This is hooking for win keys to show window.... If Key is win
 		/// then show or hide the window.
 		/// </summary>
-		private IntPtr HotkeysHandlerClass(int nCode, IntPtr wParam, IntPtr lParam)
+		private IntPtr HotkeysHandlerCallback(int nCode, IntPtr wParam, IntPtr lParam)
 		{
 			if (nCode >= 0)
 				if (wParam == (IntPtr)WM_KEYDOWN | wParam == (IntPtr)WM_SYSKEYDOWN)
@@ -358,13 +358,13 @@ namespace StartForDesktop
 		}
 
 		/// <summary>
-		/// This method calls create folder method
+		/// This method calls AddFolderToFavorites
 		/// </summary>
 		private void PaintMenu(string path)
 		{
 			// Create frm start tabmenu
 			DirectoryInfo di2 = new DirectoryInfo(path);
-			CreateFolder(di2);
+			AddFolderToFavorites(di2);
 
 		}
 
@@ -372,7 +372,7 @@ namespace StartForDesktop
 		/// <summary>
 		/// Directory for strip menu
 		/// </summary>
-		private void Directory1(DirectoryInfo directory)
+		private void AddFilesToFavorites(DirectoryInfo directory)
 		{
 			// Reaqluire directorys and files
 			foreach (FileInfo file in directory.GetFiles())
@@ -396,7 +396,7 @@ namespace StartForDesktop
 		/// <summary>
 		/// Adds Directories and files on Programs context menu.
 		/// </summary>
-		private void CreateFolder(DirectoryInfo directory)
+		private void AddFolderToFavorites(DirectoryInfo directory)
 		{
 			ToolStripMenuItem menuitemRecursion = new ToolStripMenuItem(directory.Name);
 			foreach (FileInfo file in directory.GetFiles())
@@ -421,7 +421,7 @@ namespace StartForDesktop
 			foreach (DirectoryInfo dir in directory.GetDirectories())
 			{
 				// create directory with main directory name so we can get cool strip menu items... recursion methods help to use it
-				Favorites.DropDownItems.Add(CreateSubDirectory(dir));
+				Favorites.DropDownItems.Add(CreateDirectoryItem(dir));
 			}
 			// Leave out the folder's own item while it holds no entries
 			if (menuitemRecursion.HasDropDownItems)
@@ -435,7 +435,7 @@ namespace StartForDesktop
 		/// </summary>
 		/// <param name="directory"></param>
 		/// <returns></returns>
-		private ToolStripMenuItem CreateSubDirectory(DirectoryInfo directory)
+		private ToolStripMenuItem CreateDirectoryItem(DirectoryInfo directory)
 		{
 			ToolStripMenuItem item2 = new ToolStripMenuItem(directory.Name);
 			Icon ic = sfd.ExtractIconFromFile(Environment.SystemDirectory + "\\shell32.dll", 3);
@@ -463,7 +463,7 @@ namespace StartForDesktop
 			// Create dirs
 			foreach (DirectoryInfo dir in directory.GetDirectories())
 			{
-				item2.DropDownItems.Add(CreateSubDirectory(dir));
+				item2.DropDownItems.Add(CreateDirectoryItem(dir));
 			}
 			return item2;
 		}
@@ -472,7 +472,7 @@ namespace StartForDesktop
 		/// Do ToolstripMenuItem Organizing with C#
 		/// </summary>
 		/// <param name="coll"></param>
-		private void SetValues(ToolStripItemCollection coll)
+		private void SortItems(ToolStripItemCollection coll)
 		{
 			// Organize toolstripitems because searched directories not in order A - And so on.. so we have to organize this.
 			// To do this, write some codes from 
@@ -498,7 +498,7 @@ namespace StartForDesktop
 			}
 		}
 		/// <summary>
-		/// This class gives ordering method to SetValues..
+		/// This class gives ordering method to SortItems..
 		/// </summary>
 		private class ToolStripItemComparer : IComparer
 		{
@@ -573,7 +573,7 @@ namespace StartForDesktop
       t.Start();
 		}
 
-		private void Deactivate_1(object sender, EventArgs e)
+		private void ClassicStart_Deactivate(object sender, EventArgs e)
 		{
 			
       Opacity = 0;
@@ -734,7 +734,7 @@ namespace StartForDesktop
 			// 
 			this.ToolStripMenuItem3.Name = "ToolStripMenuItem3";
 			resources.ApplyResources(this.ToolStripMenuItem3, "ToolStripMenuItem3");
-			this.ToolStripMenuItem3.Click += new System.EventHandler(this.OpenToolStripMenuItem1_Click);
+			this.ToolStripMenuItem3.Click += new System.EventHandler(this.OpenStartMenuOptions);
 			// 
 			// ToolStripMenuItem4
 			// 
@@ -834,7 +834,7 @@ namespace StartForDesktop
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
 			this.Name = "ClassicStart";
 			this.ShowInTaskbar = false;
-			this.Deactivate += new System.EventHandler(this.Deactivate_1);
+			this.Deactivate += new System.EventHandler(this.ClassicStart_Deactivate);
 			this.Load += new System.EventHandler(this.StartForDesktop_Load);
 			this.MyToolStrip.ResumeLayout(false);
 			this.MyToolStrip.PerformLayout();
