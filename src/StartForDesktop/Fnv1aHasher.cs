@@ -8,7 +8,7 @@ internal sealed class Fnv1aHasher
             result = 2166136261u;
             for (int i = 0; i < s.Length; i++)
             {
-                result = ((uint) s[i] ^ result) * 16777619u;
+                result = (s[i] ^ result) * 16777619u;
             }
         }
         return result;
